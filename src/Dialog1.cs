@@ -8,7 +8,7 @@ using System.Timers;
 public class Dialog1 : MonoBehaviour {
 	
 	private int State = 0;
-	int a = 0;
+	int seqStep = 0;
 	int b = 0;
 	int i = 0;
 	/// <summary>
@@ -149,78 +149,78 @@ public class Dialog1 : MonoBehaviour {
 	/// </summary>
 	void DetectSeq()
 	{
-		switch (a)
+		switch (seqStep)
 		{
 			case 0:
 				if (Input.GetKeyDown(KeyCode.LeftArrow))
 				{
-					a = 1;
+					seqStep = 1;
 				}
 				else if (Input.GetKeyDown(KeyCode.UpArrow))
 				{
-					a = 6;
+					seqStep = 6;
 				}
 				break;
 			case 1:
 				if(Input.GetKeyDown(KeyCode.UpArrow))
 				{
-					a = 2;
+					seqStep = 2;
 				}
 				break;
 			case 2:
 				if (Input.GetKeyDown(KeyCode.RightArrow))
 				{
-					a = 3;
+					seqStep = 3;
 				}
 				break;
 			case 3:
 				if (Input.GetKeyDown(KeyCode.DownArrow))
 				{
-					a = 4;
+					seqStep = 4;
 				}
 				break;
 			case 4:
 				if (Input.GetKeyDown(KeyCode.UpArrow))
 				{
-					a = 5;
+					seqStep = 5;
 				}
 				break;
 			case 5:
 				if (Input.GetKeyDown(KeyCode.RightArrow))
 				{
 					t = 1;
-					a = 0;
+					seqStep = 0;
 				}
 				break;
 			case 6:
 				if (Input.GetKeyDown(KeyCode.DownArrow))
 				{
-					a = 7;
+					seqStep = 7;
 				}
 				break;
 			case 7:
 				if (Input.GetKeyDown(KeyCode.LeftArrow))
 				{
-					a = 8;
+					seqStep = 8;
 				}
 				break;
 			case 8:
 				if (Input.GetKeyDown(KeyCode.RightArrow))
 				{
-					a = 9;
+					seqStep = 9;
 				}
 				break;
 			case 9:
 				if (Input.GetKeyDown(KeyCode.UpArrow))
 				{
-					a = 10;
+					seqStep = 10;
 				}
 				break;
 			case 10:
 				if (Input.GetKeyDown(KeyCode.DownArrow))
 				{
 					f = 1;
-					a = 0;
+					seqStep = 0;
 				}
 				break;
 		}
