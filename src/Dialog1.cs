@@ -33,8 +33,8 @@ public class Dialog1 : MonoBehaviour {
 	/// Lives left. Three means no life lost yet. At zero the failure scene loads.
 	/// </summary>
 	public int TTL = 3;
-	private int t = -1;
-	private int f = -1;
+	private int trueTyped = -1;
+	private int falseTyped = -1;
 
 	void Start () {
 	}
@@ -42,8 +42,8 @@ public class Dialog1 : MonoBehaviour {
 	{
 		// These are cleared on every OnGUI call. A finished sequence therefore takes effect only
 		// in the call that detected it.
-		t = -1;
-		f = -1;
+		trueTyped = -1;
+		falseTyped = -1;
 		GUIStyle label = new GUIStyle();
 		label.fontSize = 16;
 		label.normal.textColor = Color.black;
@@ -59,13 +59,13 @@ public class Dialog1 : MonoBehaviour {
 		AudioSource audioLifeLoss = audioSource[3];
 		if (QS == 1)
 		{
-			if (t == -1 && f == -1)
+			if (trueTyped == -1 && falseTyped == -1)
 			{
 				DetectSeq();
 			}
 			// Here the "true" sequence was completed. It costs a life when the statement is false,
 			// at index 3 or 6.
-			if (t == 1)
+			if (trueTyped == 1)
 			{
 				if ((i == 3) || (i == 6))
 				{
@@ -103,7 +103,7 @@ public class Dialog1 : MonoBehaviour {
 					}
 				}
 			}
-			else if (f == 1)
+			else if (falseTyped == 1)
 			{
 				if ((i == 3) || (i == 6))
 				{
@@ -188,7 +188,7 @@ public class Dialog1 : MonoBehaviour {
 			case 5:
 				if (Input.GetKeyDown(KeyCode.RightArrow))
 				{
-					t = 1;
+					trueTyped = 1;
 					seqStep = 0;
 				}
 				break;
@@ -219,7 +219,7 @@ public class Dialog1 : MonoBehaviour {
 			case 10:
 				if (Input.GetKeyDown(KeyCode.DownArrow))
 				{
-					f = 1;
+					falseTyped = 1;
 					seqStep = 0;
 				}
 				break;

@@ -29,15 +29,15 @@ public class Dialog2 : MonoBehaviour {
 	private int Ratio = 4;
 	private int QS = 1;
 	public int TTL = 3;
-	private int t = -1;
-	private int f = -1;
+	private int trueTyped = -1;
+	private int falseTyped = -1;
 
 	void Start () {
 	}
 	void OnGUI()
 	{
-		t = -1;
-		f = -1;
+		trueTyped = -1;
+		falseTyped = -1;
 		GUIStyle label = new GUIStyle();
 		label.fontSize = 16;
 		label.normal.textColor = Color.black;
@@ -47,12 +47,12 @@ public class Dialog2 : MonoBehaviour {
 		AudioSource audioFail = audioSource[0];
 		if (QS == 1)
 		{
-			if (t == -1 && f == -1)
+			if (trueTyped == -1 && falseTyped == -1)
 			{
 				DetectSeq();
 			}
 			// The "true" sequence costs a life on index 4 or 6.
-			if (t == 1)
+			if (trueTyped == 1)
 			{
 				if ((i == 4) || (i == 6))
 				{
@@ -88,7 +88,7 @@ public class Dialog2 : MonoBehaviour {
 					}
 				}
 			}
-			else if (f == 1)
+			else if (falseTyped == 1)
 			{
 				if ((i == 4) || (i == 6))
 				{
@@ -174,7 +174,7 @@ public class Dialog2 : MonoBehaviour {
 		case 5:
 			if (Input.GetKeyDown(KeyCode.DownArrow))
 			{
-				t = 1;
+				trueTyped = 1;
 				seqStep = 0;
 			}
 			break;
@@ -205,7 +205,7 @@ public class Dialog2 : MonoBehaviour {
 		case 10:
 			if (Input.GetKeyDown(KeyCode.B))
 			{
-				f = 1;
+				falseTyped = 1;
 				seqStep = 0;
 			}
 			break;

@@ -28,15 +28,15 @@ public class Dialog3 : MonoBehaviour {
 	private int Ratio = 4;
 	private int QS = 1;
 	public int TTL = 3;
-	private int t = -1;
-	private int f = -1;
+	private int trueTyped = -1;
+	private int falseTyped = -1;
 
 	void Start () {
 	}
 	void OnGUI()
 	{
-		t = -1;
-		f = -1;
+		trueTyped = -1;
+		falseTyped = -1;
 		GUIStyle label = new GUIStyle();
 		label.fontSize = 16;
 		label.normal.textColor = Color.black;
@@ -46,11 +46,11 @@ public class Dialog3 : MonoBehaviour {
 		AudioSource audioFail = audioSource[0];
 		if (QS == 1)
 		{
-			if (t == -1 && f == -1)
+			if (trueTyped == -1 && falseTyped == -1)
 			{
 				DetectSeq();
 			}
-			if (t == 1)
+			if (trueTyped == 1)
 			{
 				// The "true" sequence costs a life on index 1 or 4.
 				if ((i == 1) || (i == 4))
@@ -87,7 +87,7 @@ public class Dialog3 : MonoBehaviour {
 					}
 				}
 			}
-			else if (f == 1)
+			else if (falseTyped == 1)
 			{
 				// The "false" sequence is correct only for index 1 or 4.
 				if ((i == 1) || (i == 4))
@@ -174,7 +174,7 @@ public class Dialog3 : MonoBehaviour {
 		case 5:
 			if (Input.GetKeyDown(KeyCode.A))
 			{
-				t = 1;
+				trueTyped = 1;
 				seqStep = 0;
 			}
 			break;
@@ -205,7 +205,7 @@ public class Dialog3 : MonoBehaviour {
 		case 10:
 			if (Input.GetKeyDown(KeyCode.A))
 			{
-				f = 1;
+				falseTyped = 1;
 				seqStep = 0;
 			}
 			break;
